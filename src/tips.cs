@@ -1,0 +1,145 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class tips : MonoBehaviour {
+	public bool turn_on; 
+	public string m = " ";
+	public GameObject movie;
+		
+	public bool moving;
+	
+	public GameObject tips_obj;
+
+	public void Start () {
+		setting();
+	}
+
+	public void Update () {
+		// The value "0000" stands for no scene picked. Any other value must be the name of a live
+		// object holding movie_gui, or Find returns null.
+		if(PlayerPrefs.GetString("tips_no")!="0000"){
+			movie = GameObject.Find(PlayerPrefs.GetString("tips_no"));
+			m = (movie.GetComponent("movie_gui") as movie_gui).tips;
+			m = check_tips(m);
+		}
+		// A new coroutine starts on every frame. The moving flag stops overlapping slides from
+		// reacting to a second tap during an animation.
+		StartCoroutine("click_on");  
+		if(!tips_obj && turn_on){
+			show_tips();
+		}
+		if(tips_obj && !turn_on){
+			delete_tips();
+		}
+	}
+	
+	public void setting(){
+		turn_on = false;
+		Rect inset = guiTexture.pixelInset;
+		int pos_x = Screen.width/28;
+		inset.x= pos_x;
+		float pos_y = Screen.height/1.12f;
+		inset.y= pos_y;
+		float pos_w = Screen.width/1.05f;
+		inset.width = pos_w;
+		float pos_h = Screen.height/1.63f;
+		inset.height = pos_h;
+		guiTexture.pixelInset = inset;
+		guiTexture.transform.position = Vector3.zero;
+		int z = 3;
+		Vector3 position = guiTexture.transform.position;
+		position.z = z;
+		guiTexture.transform.position = position;
+	}
+	
+	public IEnumerator click_on() {
+		foreach(Touch ua in Input.touches){
+			bool HitTest1 = guiTexture.HitTest(ua.position);
+			if(!moving){
+				if(HitTest1 && ua.phase == TouchPhase.Began){
+					if(turn_on && tips_obj){
+						turn_on = false;
+						// The panel slides at 300 pixels per second until it is back at its closed
+						// height of Screen.height/1.12.
+						while(guiTexture.pixelInset.y< Screen.height/1.12f){
+							yield return null;
+							float pos_y = guiTexture.pixelInset.y + Time.deltaTime*300;
+							Rect inset = guiTexture.pixelInset;
+							inset.y= pos_y;
+							guiTexture.pixelInset = inset;
+							moving = true;
+						}
+						moving=false;
+						break;
+					}
+					if(!turn_on &&!tips_obj){
+						while(guiTexture.pixelInset.y> Screen.height/2){
+							yield return null;
+							float pos_y2 = guiTexture.pixelInset.y - Time.deltaTime*300;
+							Rect inset = guiTexture.pixelInset;
+							inset.y= pos_y2;
+							guiTexture.pixelInset = inset;
+							moving = true;
+						}
+						moving=false;
+						turn_on = true;
+						break;
+					}	
+				}
+			}
+		}
+		// Once the panel is open, any new touch anywhere closes it.
+		foreach(Touch ua in Input.touches){
+			if(ua.phase == TouchPhase.Began && turn_on){
+				turn_on = false;
+				while(guiTexture.pixelInset.y< Screen.height/1.12f){
+					yield return null;
+					float pos_y1 = guiTexture.pixelInset.y + Time.deltaTime*300;
+					Rect inset = guiTexture.pixelInset;
+					inset.y= pos_y1;
+					guiTexture.pixelInset = inset;
+				}	
+			}
+		}
+
+	}
+	
+	public void show_tips(){
+		tips_obj = new GameObject("tips_obj");
+		tips_obj.AddComponent("GUIText");
+		tips_obj.guiText.material.color = Color.black;
+		tips_obj.guiText.text = m;
+		tips_obj.guiText.transform.position = Vector3.zero;
+		int z = 4;
+		Vector3 position = tips_obj.guiText.transform.position;
+		position.z = z;
+		tips_obj.guiText.transform.position = position;
+		tips_obj.guiText.fontSize = Screen.width/14;
+		Vector2 offset = tips_obj.guiText.pixelOffset;
+		int pos_x = Screen.width/28 + Screen.width/5;
+		offset.x = pos_x;
+		float pos_y = Screen.height/1.07f;
+		offset.y = pos_y;
+		tips_obj.guiText.pixelOffset = offset;
+	}
+	
+	public void delete_tips(){
+		Destroy(tips_obj);
+	}
+	
+	public string check_tips(string tips_s){
+		// A line break goes in after every 6 characters. The index 6*i+i allows for the breaks
+		// already added. With 14 characters, N is 2 and one break goes in at index 7, so a last
+		// partial line gets no break.
+		int N = 0;
+		if(tips_s.Length >6){
+			N = tips_s.Length/6;
+		}
+		print(N);
+		for(int i=1; i<N; i++){
+			tips_s = tips_s.Insert(6*i+i, "\n");
+		}
+		return tips_s;
+	}
+}
