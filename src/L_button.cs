@@ -60,6 +60,7 @@ public class L_button : MonoBehaviour
 			// Only the Began phase counts, so holding a finger down steps the choice only once.
 			if (touch.phase == TouchPhase.Began) {
 				if (hit) {
+					loading ();
 					checking ();
 					// Saving right after each step lets level_show and the other arrow read the
 					// new value.

@@ -56,6 +56,7 @@ public class R_button : MonoBehaviour
 		
 			if (touch.phase == TouchPhase.Began) {
 				if (hit) {
+					loading ();
 					checking ();
 					saving ();
 				}

@@ -9,7 +9,7 @@ public class cheat : MonoBehaviour {
     
 
 	public virtual void Start() {
-    	        
+        setting();
     }
     
     
@@ -25,6 +25,7 @@ public class cheat : MonoBehaviour {
                 
                     
                     Application.CancelQuit();
+                    StartCoroutine(click_on());
                 
                 
             }

@@ -129,16 +129,16 @@ public class tips : MonoBehaviour {
 	}
 	
 	public string check_tips(string tips_s){
-		// A line break goes in after every 6 characters. The index 6*i+i allows for the breaks
-		// already added. With 14 characters, N is 2 and one break goes in at index 7, so a last
-		// partial line gets no break.
+		// A line break goes in after every 6 characters. The index 6*i+i-1 allows for the i-1
+		// breaks already added. With 14 characters, N is 2 and one break goes in at index 6, so a
+		// last partial line gets no break.
 		int N = 0;
 		if(tips_s.Length >6){
 			N = tips_s.Length/6;
 		}
 		print(N);
 		for(int i=1; i<N; i++){
-			tips_s = tips_s.Insert(6*i+i, "\n");
+			tips_s = tips_s.Insert(6*i+i-1, "\n");
 		}
 		return tips_s;
 	}

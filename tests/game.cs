@@ -34,6 +34,20 @@ public static class game
 		return texture;
 	}
 
+	// A film of Level_1 in the grid's slot 3, as its scene would hold it.
+	public static movie_gui movie ()
+	{
+		movie_gui movie = make<movie_gui> ("movie_03", "movie_gui");
+		movie.scene_no = 3;
+		movie.imdb_no = "0010003";
+		movie.film_name = "film 1-03";
+		movie.this_tex = movie.guiTexture;
+		movie.outline_tex = template ("outline");
+		movie.correct_tex = template ("tick");
+		movie.sound_effect_1 = new AudioClip { name = "correct" };
+		return movie;
+	}
+
 	public static Texture2D[] art (string name, int count)
 	{
 		return Enumerable.Range (1, count).Select (n => new Texture2D { name = name + "_" + n }).ToArray ();

@@ -40,14 +40,7 @@ public class rules
 	{
 		foreach ((string typed, bool counts) in new[] { ("I saw FILM 1-03!", true), ("0010003", true), ("film 1-3", false), ("xxxxxxxxxxxxxxxxfilm 1-03", false) }) {
 			game.reset ();
-			movie_gui movie = game.make<movie_gui> ("movie_03", "movie_gui");
-			movie.scene_no = 3;
-			movie.imdb_no = "0010003";
-			movie.film_name = "film 1-03";
-			movie.this_tex = movie.guiTexture;
-			movie.outline_tex = game.template ("outline");
-			movie.correct_tex = game.template ("tick");
-			movie.sound_effect_1 = new AudioClip { name = "correct" };
+			movie_gui movie = game.movie ();
 			game.frame ();
 			game.frame (new Vector2 (movie.pixel_x + 5, movie.pixel_y + 5));
 			iPhoneKeyboard.current.text = typed;
