@@ -84,15 +84,13 @@ namespace UnityEngine
 		static string file;
 
 		// Naming the file (or none) forgets what was kept before and reads what the file holds.
-		public static string path {
-			get { return file; }
-			set {
-				file = value;
-				values.Clear ();
-				if (file != null && File.Exists (file))
-					foreach (string line in File.ReadAllLines (file))
-						values [line.Substring (0, line.IndexOf ('='))] = line.Substring (line.IndexOf ('=') + 1);
-			}
+		public static void load (string path)
+		{
+			file = path;
+			values.Clear ();
+			if (file != null && File.Exists (file))
+				foreach (string line in File.ReadAllLines (file))
+					values [line.Substring (0, line.IndexOf ('='))] = line.Substring (line.IndexOf ('=') + 1);
 		}
 
 		public static int GetInt (string key)
