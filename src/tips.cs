@@ -99,7 +99,9 @@ public class tips : MonoBehaviour {
 					Rect inset = guiTexture.pixelInset;
 					inset.y= pos_y1;
 					guiTexture.pixelInset = inset;
+					moving = true;
 				}	
+				moving=false;
 			}
 		}
 

@@ -76,6 +76,9 @@ public class level : game
 		run ("touch 630 100", "wait 2");
 		Assert.Null (GameObject.Find ("tips_obj"));
 		Assert.True (texture ("tips").pixelInset.y >= Screen.height / 1.12f);
+		// A touch on the panel while it slides closed leaves it closing.
+		run ("touch 320 900", "wait 2", "touch 630 100", "wait 0.3", "touch 320 700", "wait 3");
+		Assert.True (texture ("tips").pixelInset.y >= Screen.height / 1.12f);
 	}
 
 	[Fact]
