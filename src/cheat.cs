@@ -17,11 +17,11 @@ public class cheat : MonoBehaviour {
 	public virtual void Update() {
         
         
-        int ua;
-        for( ua = 0; ua < Input.touches.Length ; ua++){
+        int i;
+        for( i = 0; i < Input.touches.Length ; i++){
             
             // Any touch that begins anywhere triggers this; no hit test is made.
-            if ((Input.touches[ua].phase == TouchPhase.Began)){
+            if ((Input.touches[i].phase == TouchPhase.Began)){
                 
                     
                     Application.CancelQuit();

@@ -9,7 +9,7 @@ public class exit_button : MonoBehaviour {
 
     public virtual void Awake() {
 
-        swicth_logo();
+        switch_logo();
         setting();
 
     }
@@ -23,7 +23,7 @@ public class exit_button : MonoBehaviour {
     /// <summary>
     /// Range with ints excludes the upper bound, so any index is valid. An empty array throws here.
     /// </summary>
-    public virtual void swicth_logo() {
+    public virtual void switch_logo() {
 
         picture = pictureArray[UnityEngine.Random.Range(0, pictureArray.Length)];
         guiTexture.texture = picture;

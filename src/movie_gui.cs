@@ -57,8 +57,8 @@ public class movie_gui : MonoBehaviour {
 		}
 		// Any new touch first puts the thumbnail back in its grid slot. click_on() then runs on
 		// the same frame and enlarges it again if the touch hit it.
-		foreach (Touch ua in Input.touches){
-		if (ua.phase == TouchPhase.Began)
+		foreach (Touch touch in Input.touches){
+		if (touch.phase == TouchPhase.Began)
 			{
 				setting();
 				clicked = false;
@@ -144,10 +144,10 @@ public class movie_gui : MonoBehaviour {
 	}	
 	
 	public void click_on(){
-		foreach(Touch ua in Input.touches){
-			bool HitTest = this_tex.HitTest(ua.position);
-			if(ua.phase == TouchPhase.Began){
-				if(HitTest && !clicked){
+		foreach(Touch touch in Input.touches){
+			bool hit = this_tex.HitTest(touch.position);
+			if(touch.phase == TouchPhase.Began){
+				if(hit && !clicked){
 			
 					// The object's name is stored as tips_no. The tips panel uses GameObject.Find
 					// on this name to read the scene's hint text.

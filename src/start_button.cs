@@ -83,13 +83,13 @@ public class start_button : MonoBehaviour {
    
      public virtual void click_on() {   
         //click on
-        int ua;
-        bool temple;
-        for( ua = 0; ua < Input.touches.Length ; ua++){
-            temple = guiTexture.HitTest((Vector3) (Input.touches[ua].position));
+        int i;
+        bool hit;
+        for( i = 0; i < Input.touches.Length ; i++){
+            hit = guiTexture.HitTest((Vector3) (Input.touches[i].position));
             
-            if ((Input.touches[ua].phase == TouchPhase.Began)){
-                if(temple){
+            if ((Input.touches[i].phase == TouchPhase.Began)){
+                if(hit){
                     start_fade = true;
                     // Color.grey also sets alpha to 1.
                     guiTexture.color =  Color.grey;

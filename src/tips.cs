@@ -54,10 +54,10 @@ public class tips : MonoBehaviour {
 	}
 	
 	public IEnumerator click_on() {
-		foreach(Touch ua in Input.touches){
-			bool HitTest1 = guiTexture.HitTest(ua.position);
+		foreach(Touch touch in Input.touches){
+			bool hit = guiTexture.HitTest(touch.position);
 			if(!moving){
-				if(HitTest1 && ua.phase == TouchPhase.Began){
+				if(hit && touch.phase == TouchPhase.Began){
 					if(turn_on && tips_obj){
 						turn_on = false;
 						// The panel slides at 300 pixels per second until it is back at its closed
@@ -90,8 +90,8 @@ public class tips : MonoBehaviour {
 			}
 		}
 		// Once the panel is open, any new touch anywhere closes it.
-		foreach(Touch ua in Input.touches){
-			if(ua.phase == TouchPhase.Began && turn_on){
+		foreach(Touch touch in Input.touches){
+			if(touch.phase == TouchPhase.Began && turn_on){
 				turn_on = false;
 				while(guiTexture.pixelInset.y< Screen.height/1.12f){
 					yield return null;

@@ -42,10 +42,10 @@ public class tips_2 : MonoBehaviour {
 		guiTexture.transform.position = position;
 	}
 	public IEnumerator click_on() {
-		foreach(Touch ua in Input.touches){
-			bool HitTest1 = guiTexture.HitTest(ua.position);
+		foreach(Touch touch in Input.touches){
+			bool hit = guiTexture.HitTest(touch.position);
 			if(!moving){
-				if(HitTest1 && ua.phase == TouchPhase.Began){
+				if(hit && touch.phase == TouchPhase.Began){
 					if(tips_on){
 						// Closing waits one frame first. This keeps the tap that started it from
 						// being seen again.
