@@ -46,11 +46,9 @@ public class R_button : MonoBehaviour
 	// check State Turn On
 	public virtual void  click_on ()
 	{
-		Touch touch;
 		bool hit;
 		
-		foreach (Touch current in Input.touches) {
-			touch = current;
+		foreach (Touch touch in Input.touches) {
 			
 			hit = guiTexture.HitTest (touch.position);
 		

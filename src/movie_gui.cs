@@ -82,42 +82,35 @@ public class movie_gui : MonoBehaviour {
 		inset.height = Screen.height/9f;
 		guiTexture.pixelInset = inset;
 		transform.position = Vector3.zero;
-		int z = 0;
 		Vector3 position = transform.position;
-		position.z = z;
+		position.z = 0;
 		transform.position = position;
 		// Scene numbers 1 to 4 sit on the bottom row, 5 to 8 on the middle row and 9 to 12 on the
 		// top row. Any number outside 1 to 12 matches no branch and keeps its old x and y.
 		if(scene_no/4f < 1 || scene_no/4f == 1){
 			// Each thumbnail is w wide with a gap of w/4 between them. With a 900 pixel high
 			// screen, w is 100, so scene 3 starts at x = 25 + 2 * 125 = 275.
-			float pos_x = guiTexture.pixelInset.width/4 + (scene_no-1)*(guiTexture.pixelInset.width + guiTexture.pixelInset.width/4);
 			inset = guiTexture.pixelInset;
-			inset.x = pos_x;
+			inset.x = guiTexture.pixelInset.width/4 + (scene_no-1)*(guiTexture.pixelInset.width + guiTexture.pixelInset.width/4);
 			guiTexture.pixelInset = inset;
-			float pos_y = guiTexture.pixelInset.width/4 + 15;
 			inset = guiTexture.pixelInset;
-			inset.y = pos_y;
+			inset.y = guiTexture.pixelInset.width/4 + 15;
 			guiTexture.pixelInset = inset;
 		}
 		else if(scene_no/4f > 1 && scene_no/4f < 2 || scene_no/4f == 2){
-			float pos_x2 = guiTexture.pixelInset.width/4 + (scene_no -5)*(guiTexture.pixelInset.width + guiTexture.pixelInset.width/4);
 			inset = guiTexture.pixelInset;
-			inset.x = pos_x2;
+			inset.x = guiTexture.pixelInset.width/4 + (scene_no -5)*(guiTexture.pixelInset.width + guiTexture.pixelInset.width/4);
 			guiTexture.pixelInset = inset;
-			float pos_y2 = guiTexture.pixelInset.width/2 + Screen.height/9f + 15;
 			inset = guiTexture.pixelInset;
-			inset.y = pos_y2;
+			inset.y = guiTexture.pixelInset.width/2 + Screen.height/9f + 15;
 			guiTexture.pixelInset = inset;
 		}
 		else if(scene_no/4f > 2 && scene_no/4f < 3 || scene_no/4f == 3){
-			float pos_x3 = guiTexture.pixelInset.width/4 + (scene_no-9)*(guiTexture.pixelInset.width + guiTexture.pixelInset.width/4);
 			inset = guiTexture.pixelInset;
-			inset.x = pos_x3;
+			inset.x = guiTexture.pixelInset.width/4 + (scene_no-9)*(guiTexture.pixelInset.width + guiTexture.pixelInset.width/4);
 			guiTexture.pixelInset = inset;
-			float pos_y3 = guiTexture.pixelInset.width*0.75f+ Screen.height/4.5f + 15;
 			inset = guiTexture.pixelInset;
-			inset.y = pos_y3;
+			inset.y = guiTexture.pixelInset.width*0.75f+ Screen.height/4.5f + 15;
 			guiTexture.pixelInset = inset;
 		}
 		
@@ -137,9 +130,8 @@ public class movie_gui : MonoBehaviour {
 		inset.width = Screen.height/8.6f;
 		inset.height = Screen.height/8.4f;
 		outline.guiTexture.pixelInset = inset;
-		int z = 1;
 		Vector3 position = outline.transform.position;
-		position.z = z;
+		position.z = 1;
 		outline.transform.position = position;
 	}	
 	
@@ -214,8 +206,7 @@ public class movie_gui : MonoBehaviour {
 		PlayerPrefs.SetInt(imdb_no, 1);
 		// PlayerPrefs.GetInt returns 0 for a key it does not have, so the first correct answer
 		// stores 1.
-		int a = PlayerPrefs.GetInt("total_correct")+1;
-		PlayerPrefs.SetInt("total_correct", a);
+		PlayerPrefs.SetInt("total_correct", PlayerPrefs.GetInt("total_correct")+1);
 	}
 	
 	public void loading(){
@@ -236,9 +227,8 @@ public class movie_gui : MonoBehaviour {
 		inset.width = Screen.height/15f;
 		inset.height = Screen.height/15f;
 		correct_check.guiTexture.pixelInset = inset;
-		int z = 1;
 		Vector3 position = correct_check.transform.position;
-		position.z = z;
+		position.z = 1;
 		correct_check.transform.position = position;
 		has_click = true;
 	}
@@ -250,23 +240,18 @@ public class movie_gui : MonoBehaviour {
 	
 		name_gui_clone.transform.position = Vector3.zero;
 		name_gui_clone.guiTexture.texture = name_tex;
-		int z = 2;
 		Vector3 position = name_gui_clone.transform.position;
-		position.z = z;
+		position.z = 2;
 		name_gui_clone.transform.position = position;
 		name_gui_clone.transform.localScale = new Vector3(0.3f, 0.2f, 1);
 		
 		Rect inset = name_gui_clone.guiTexture.pixelInset;
-		float pos_x = Screen.width/2.15f;
-		inset.x = pos_x;
-		float pos_y = Screen.height/1.445f;
-		inset.y = pos_y;
+		inset.x = Screen.width/2.15f;
+		inset.y = Screen.height/1.445f;
 		// This is integer division, so widths under 560 pixels give 0. The size then comes from
 		// localScale.
-		int pos_w = Screen.width/560;
-		inset.width = pos_w;
-		int pos_h = Screen.width/560;
-		inset.height = pos_h;
+		inset.width = Screen.width/560;
+		inset.height = Screen.width/560;
 		name_gui_clone.guiTexture.pixelInset = inset;
 		Destroy(obj, 3);
 	}

@@ -71,9 +71,8 @@ public class play_button : MonoBehaviour {
         color.a = alpha_Value;
         guiTexture.color = color;
         
-        var temple = alpha_Value;
         color = guiTexture.color;
-        color.a = temple;
+        color.a = alpha_Value;
         guiTexture.color = color; 
     }
     

@@ -18,9 +18,8 @@ public class point_light : MonoBehaviour {
         // this passes -10.
         if(transform.position.x < 15 ) {
         
-            var temple = transform.position.x + Time.deltaTime * 10;
             Vector3 position = transform.position;
-            position.x = temple;
+            position.x = transform.position.x + Time.deltaTime * 10;
             transform.position = position;
         }
         

@@ -37,19 +37,14 @@ public class tips : MonoBehaviour {
 	public void setting(){
 		turn_on = false;
 		Rect inset = guiTexture.pixelInset;
-		int pos_x = Screen.width/28;
-		inset.x= pos_x;
-		float pos_y = Screen.height/1.12f;
-		inset.y= pos_y;
-		float pos_w = Screen.width/1.05f;
-		inset.width = pos_w;
-		float pos_h = Screen.height/1.63f;
-		inset.height = pos_h;
+		inset.x= Screen.width/28;
+		inset.y= Screen.height/1.12f;
+		inset.width = Screen.width/1.05f;
+		inset.height = Screen.height/1.63f;
 		guiTexture.pixelInset = inset;
 		guiTexture.transform.position = Vector3.zero;
-		int z = 3;
 		Vector3 position = guiTexture.transform.position;
-		position.z = z;
+		position.z = 3;
 		guiTexture.transform.position = position;
 	}
 	
@@ -64,9 +59,8 @@ public class tips : MonoBehaviour {
 						// height of Screen.height/1.12.
 						while(guiTexture.pixelInset.y< Screen.height/1.12f){
 							yield return null;
-							float pos_y = guiTexture.pixelInset.y + Time.deltaTime*300;
 							Rect inset = guiTexture.pixelInset;
-							inset.y= pos_y;
+							inset.y= guiTexture.pixelInset.y + Time.deltaTime*300;
 							guiTexture.pixelInset = inset;
 							moving = true;
 						}
@@ -76,9 +70,8 @@ public class tips : MonoBehaviour {
 					if(!turn_on &&!tips_obj){
 						while(guiTexture.pixelInset.y> Screen.height/2){
 							yield return null;
-							float pos_y2 = guiTexture.pixelInset.y - Time.deltaTime*300;
 							Rect inset = guiTexture.pixelInset;
-							inset.y= pos_y2;
+							inset.y= guiTexture.pixelInset.y - Time.deltaTime*300;
 							guiTexture.pixelInset = inset;
 							moving = true;
 						}
@@ -95,9 +88,8 @@ public class tips : MonoBehaviour {
 				turn_on = false;
 				while(guiTexture.pixelInset.y< Screen.height/1.12f){
 					yield return null;
-					float pos_y1 = guiTexture.pixelInset.y + Time.deltaTime*300;
 					Rect inset = guiTexture.pixelInset;
-					inset.y= pos_y1;
+					inset.y= guiTexture.pixelInset.y + Time.deltaTime*300;
 					guiTexture.pixelInset = inset;
 					moving = true;
 				}	
@@ -113,16 +105,13 @@ public class tips : MonoBehaviour {
 		tips_obj.guiText.material.color = Color.black;
 		tips_obj.guiText.text = m;
 		tips_obj.guiText.transform.position = Vector3.zero;
-		int z = 4;
 		Vector3 position = tips_obj.guiText.transform.position;
-		position.z = z;
+		position.z = 4;
 		tips_obj.guiText.transform.position = position;
 		tips_obj.guiText.fontSize = Screen.width/14;
 		Vector2 offset = tips_obj.guiText.pixelOffset;
-		int pos_x = Screen.width/28 + Screen.width/5;
-		offset.x = pos_x;
-		float pos_y = Screen.height/1.07f;
-		offset.y = pos_y;
+		offset.x = Screen.width/28 + Screen.width/5;
+		offset.y = Screen.height/1.07f;
 		tips_obj.guiText.pixelOffset = offset;
 	}
 	

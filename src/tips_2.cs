@@ -26,19 +26,14 @@ public class tips_2 : MonoBehaviour {
 	public void setting()
 	{
 		Rect inset = guiTexture.pixelInset;
-		int pos_x = Screen.width/28;
-		inset.x= pos_x;
-		float pos_y = Screen.height/1.12f;
-		inset.y= pos_y;
-		float pos_w = Screen.width/1.05f;
-		inset.width = pos_w;
-		float pos_h = Screen.height/1.63f;
-		inset.height = pos_h;
+		inset.x= Screen.width/28;
+		inset.y= Screen.height/1.12f;
+		inset.width = Screen.width/1.05f;
+		inset.height = Screen.height/1.63f;
 		guiTexture.pixelInset = inset;
 		guiTexture.transform.position = Vector3.zero;
-		int pos_z = 3;
 		Vector3 position = guiTexture.transform.position;
-		position.z = pos_z;
+		position.z = 3;
 		guiTexture.transform.position = position;
 	}
 	public IEnumerator click_on() {
@@ -56,9 +51,8 @@ public class tips_2 : MonoBehaviour {
 							moving = true;
 							// This panel slides at 600 pixels per second, twice the speed of the
 							// one in tips.
-							float pos_y = guiTexture.pixelInset.y + Time.deltaTime*600;
 							Rect inset = guiTexture.pixelInset;
-							inset.y= pos_y;
+							inset.y= guiTexture.pixelInset.y + Time.deltaTime*600;
 							guiTexture.pixelInset = inset;
 							yield return null;
 						}
@@ -68,9 +62,8 @@ public class tips_2 : MonoBehaviour {
 					if(!tips_on){
 						while(guiTexture.pixelInset.y> Screen.height/2){
 							moving = true;
-							float pos_y2 = guiTexture.pixelInset.y - Time.deltaTime*600;
 							Rect inset = guiTexture.pixelInset;
-							inset.y= pos_y2;
+							inset.y= guiTexture.pixelInset.y - Time.deltaTime*600;
 							guiTexture.pixelInset = inset;
 							yield return null;
 						}
@@ -94,25 +87,21 @@ public class tips_2 : MonoBehaviour {
 				_box_clone.name = "tips_0"+z.ToString("00");
 				_box_clone.guiTexture.transform.localScale = Vector3.zero;
 				_box_clone.guiTexture.transform.position = Vector3.zero;
-				int pos_z = 4;
 				Vector3 position = _box_clone.guiTexture.transform.position;
-				position.z = pos_z;
+				position.z = 4;
 				_box_clone.guiTexture.transform.position = position;
-				int pos_a = 0;
 				Color color = _box_clone.guiTexture.color;
-				color.a = pos_a;
+				color.a = 0;
 				_box_clone.guiTexture.color = color;
 				_box_clone.guiTexture.texture = tips_tex;
 				Rect inset = _box_clone.guiTexture.pixelInset;
 				// Screen.height is an int, so these sizes are rounded down to whole pixels.
 				inset.width = Screen.height/12;
 				inset.height = Screen.height/15;
-				float pos_x = Screen.width/5.48f + (Screen.height/37.5f + Screen.height/12.66f)*i;
+				inset.x = Screen.width/5.48f + (Screen.height/37.5f + Screen.height/12.66f)*i;
 				// Each row sits 2.5 * Screen.height/18.24 above the one below it. With an 1824
 				// pixel high screen, that is 250 pixels.
-				float pos_y = Screen.height/1.6f + Screen.height/18.24f*2.5f*j;
-				inset.x = pos_x;
-				inset.y = pos_y;
+				inset.y = Screen.height/1.6f + Screen.height/18.24f*2.5f*j;
 				_box_clone.guiTexture.pixelInset = inset;
 			}
 		}

@@ -21,11 +21,9 @@ public class tips_box : MonoBehaviour
 	// Update is called once per frame
 	public virtual void  Update ()
 	{
-		Touch touch;
 		bool hit;
 		
-		foreach (Touch current in Input.touches) {
-			touch = current;
+		foreach (Touch touch in Input.touches) {
 			
 			// Every touch is tested, so any touch that begins on this box opens the panel, not
 			// just the first touch.

@@ -90,11 +90,9 @@ public class tips_render : MonoBehaviour
 	// 창 닫기
 	public virtual IEnumerator off_tips ()
 	{
-		Touch touch;
 		bool hit;
 		
-		foreach (Touch current in Input.touches) {
-			touch = current;
+		foreach (Touch touch in Input.touches) {
 			
 			hit = guiTexture.HitTest (touch.position);
 			
