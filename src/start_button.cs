@@ -86,7 +86,7 @@ public class start_button : MonoBehaviour {
         int i;
         bool hit;
         for( i = 0; i < Input.touches.Length ; i++){
-            hit = guiTexture.HitTest((Vector3) (Input.touches[i].position));
+            hit = guiTexture.HitTest(Input.touches[i].position);
             
             if ((Input.touches[i].phase == TouchPhase.Began)){
                 if(hit){

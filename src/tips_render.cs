@@ -17,7 +17,7 @@ public class tips_render : MonoBehaviour
 	    print(tips_no);
 		// The array must hold at least as many textures as the highest number used, because number
 		// n shows element n - 1.
-		this.guiTexture.texture = tips_tex[tips_no - 1] as Texture;
+		this.guiTexture.texture = tips_tex[tips_no - 1];
 
 	}
 	 
