@@ -53,7 +53,7 @@ public class movie_gui : MonoBehaviour {
 		// Once check is false and has_click is still unset, the tick is built on a single frame
 		// only. It lands where the thumbnail sat in the grid.
 		if(!check&&!has_click){
-		on_click();
+		show_tick();
 		}
 		// Any new touch first puts the thumbnail back in its grid slot. click_on() then runs on
 		// the same frame and enlarges it again if the touch hit it.
@@ -218,7 +218,7 @@ public class movie_gui : MonoBehaviour {
 		}
 	}
 	
-	public void on_click(){
+	public void show_tick(){
 		GUITexture correct_check;
 		correct_check = (GUITexture)Instantiate(correct_tex, transform.position, Quaternion.identity);
 		Rect inset = correct_check.guiTexture.pixelInset;
